@@ -30,6 +30,9 @@ public class IterationEvent : AnyEvent {
     }
   }
 
+  public IterationEvent() : this(gdcmPINVOKE.new_IterationEvent(), true) {
+  }
+
   public override string GetEventName() {
     string ret = gdcmPINVOKE.IterationEvent_GetEventName(swigCPtr);
     return ret;

@@ -30,6 +30,9 @@ public class StartEvent : AnyEvent {
     }
   }
 
+  public StartEvent() : this(gdcmPINVOKE.new_StartEvent(), true) {
+  }
+
   public override string GetEventName() {
     string ret = gdcmPINVOKE.StartEvent_GetEventName(swigCPtr);
     return ret;
