@@ -168,6 +168,24 @@ struct Subject : Object {
   }
 };
 
+// Image codecs: the shared state and the frame loop; each codec codes and decodes one frame.
+struct ImageCodec : Object {
+  U32 dims[3] = {0, 0, 1};  // columns, rows, frames
+  PixelFormat pf;
+  bool offsetTable = false;
+  virtual bool CanCode(int ts) const = 0;
+  virtual bool CanDecode(int ts) const = 0;
+  virtual bool EncodeFrame(const char* raw, std::string& out) = 0;
+  virtual bool DecodeFrame(const std::string& in, std::vector<char>& out) = 0;  // follows the stream
+  virtual bool ReadHeader(const std::string& in, int& ts) = 0;
+  virtual ImageCodec* Clone() const = 0;
+  size_t FrameSize() const { return (size_t)dims[0] * dims[1] * pf.spp * (pf.ba / 8); }
+  void SetFormat(U32 w, U32 h, int spp, int bits, bool sgn) { dims[0] = w; dims[1] = h; pf = {(U16)spp, (U16)(bits <= 8 ? 8 : 16), (U16)bits, (U16)(bits - 1), sgn}; }
+  bool Code(const DataElement& in, DataElement& out);
+  bool Decode(const DataElement& in, DataElement& out);
+};
+ImageCodec* NewCodec(int ts);  // the codec that codes ts, or null
+
 // Reading and writing DICOM streams and files.
 bool ReadDataSet(std::istream& is, DataSet& ds, bool explicitVR, std::streamoff end = -1);
 bool ReadFile(const std::string& fn, DataSet& meta, DataSet& ds, int& ts);
