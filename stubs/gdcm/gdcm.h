@@ -214,4 +214,5 @@ bool WriteFile(const std::string& fn, const DataSet& ds, int ts);
   EXPORT void SPN##_RemoveObserver(SP<T>* s, U32 t) { s->get()->observers.erase(t); } \
   EXPORT void SPN##_RemoveAllObservers(SP<T>* s) { s->get()->observers.clear(); } \
   EXPORT B SPN##_HasObserver(SP<T>* s, Event* e) { CHECK(e, "gdcm::Event const &", 0) \
-    for (auto& o : s->get()->observers) if (o.second.event->CheckEvent(e)) return 1; return 0; }
+    for (auto& o : s->get()->observers) if (o.second.event->CheckEvent(e)) return 1; \
+    return 0; }

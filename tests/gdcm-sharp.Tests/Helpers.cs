@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text;
 
 namespace gdcm.Tests {
@@ -12,6 +13,30 @@ static class Helpers {
 
   public static DataElement Text(ushort group, ushort element, VR.VRType vr, string text) {
     return Element(group, element, vr, Encoding.ASCII.GetBytes(text));
+  }
+
+  public static byte[] Pad(string text) {
+    return Encoding.ASCII.GetBytes(text.Length % 2 == 0 ? text : text + " ");
+  }
+
+  // Writes a Part 10 file: preamble, DICM, the Transfer Syntax UID, then the given elements.
+  public static string WriteDicom(string path, string syntaxUid, params (ushort group, ushort element, string vr, byte[] value)[] elements) {
+    bool explicitVR = syntaxUid != "1.2.840.10008.1.2";
+    using var w = new BinaryWriter(File.Create(path));
+    w.Write(new byte[128]);
+    w.Write(Encoding.ASCII.GetBytes("DICM"));
+    WriteElement(w, true, (2, 0x10, "UI", Pad(syntaxUid)));
+    foreach (var e in elements) WriteElement(w, explicitVR, e);
+    return path;
+  }
+
+  static void WriteElement(BinaryWriter w, bool explicitVR, (ushort group, ushort element, string vr, byte[] value) e) {
+    bool longLength = !explicitVR || e.vr == "OB" || e.vr == "OW";
+    w.Write(e.group);
+    w.Write(e.element);
+    if (explicitVR) w.Write(Encoding.ASCII.GetBytes(e.vr + (longLength ? "\0\0" : "")));
+    if (longLength) w.Write((uint)e.value.Length); else w.Write((ushort)e.value.Length);
+    w.Write(e.value);
   }
 
   public static byte[] Bytes(DataElement de) {

@@ -1,0 +1,108 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using Xunit;
+
+namespace gdcm.Tests {
+
+public class ScannerTests {
+  readonly string a, b, c;
+  readonly FilenamesType files = new FilenamesType();
+
+  public ScannerTests() {
+    string dir = Directory.CreateTempSubdirectory("gdcm-sharp").FullName;
+    a = Helpers.WriteDicom(Path.Combine(dir, "a.dcm"), "1.2.840.10008.1.2.1",
+      (0x0008, 0x0060, "CS", Helpers.Pad("CT")), (0x0009, 0x0010, "LO", Helpers.Pad("ACME")),
+      (0x0009, 0x1001, "LO", Helpers.Pad("secret")), (0x0010, 0x0010, "PN", Helpers.Pad("Doe^John")),
+      (0x0020, 0x0013, "IS", Helpers.Pad("1")));
+    b = Helpers.WriteDicom(Path.Combine(dir, "b.dcm"), "1.2.840.10008.1.2",
+      (0x0008, 0x0060, "CS", Helpers.Pad("CT")), (0x0010, 0x0010, "PN", Helpers.Pad("Roe^Jane")),
+      (0x0020, 0x0013, "IS", Helpers.Pad("2")));
+    c = Path.Combine(dir, "c.txt");
+    File.WriteAllText(c, "not a DICOM file");
+    foreach (string f in new[] { a, b, c }) files.Add(f);
+  }
+
+  static string Written(System.Action<SWIGTYPE_p_std__ostream> write) {
+    SWIGTYPE_p_std__ostream os = gdcm.NewOutputStream();
+    write(os);
+    string text = Encoding.UTF8.GetString(gdcm.GetOutputStreamBytes(os));
+    gdcm.DeleteOutputStream(os);
+    return text;
+  }
+
+  [Fact]
+  public void ScanReadsPublicAndPrivateTagValuesAndSkipsSkipTags() {
+    using SmartPtrScan s = Scanner.New();
+    Tag modality = new Tag(0x0008, 0x0060), name = new Tag(0x0010, 0x0010), instance = new Tag(0x0020, 0x0013);
+    var owned = new PrivateTag(0x0009, 0x0001, "ACME");
+    s.AddTag(modality);
+    s.AddTag(name);
+    s.AddTag(instance);
+    s.AddSkipTag(instance);
+    s.AddPrivateTag(owned);
+    Assert.True(s.Scan(files));
+
+    Assert.Equal(3, s.GetFilenames().Count);
+    Assert.True(s.IsKey(a));
+    Assert.False(s.IsKey(c));
+    FilenamesType keys = s.GetKeys();
+    Assert.Equal(new[] { a, b }, new[] { keys[0], keys[1] });
+    Assert.Equal(2, keys.Count);
+    Assert.Equal("Roe^Jane", s.GetValue(b, name));
+    Assert.Equal("secret", s.GetValue(a, owned));
+    Assert.Null(s.GetValue(a, instance));
+    ValuesType modalities = s.GetValues(modality);
+    Assert.Equal(1, modalities.Count);
+    Assert.True(modalities.Contains("CT"));
+    Assert.True(s.GetValues().Contains("Doe^John"));
+    Assert.Equal(b, s.GetFilenameFromTagToValue(name, "Roe^Jane"));
+    Assert.Null(s.GetFilenameFromTagToValue(name, "Nobody"));
+    Assert.Equal(2, s.GetAllFilenamesFromTagToValue(modality, "CT").Count);
+    FilenamesType ordered = s.GetOrderedValues(name);
+    Assert.Equal(new[] { "Doe^John", "Roe^Jane" }, new[] { ordered[0], ordered[1] });
+    Assert.Equal($"{a}\tCT\tDoe^John\t\tsecret\n{b}\tCT\tRoe^Jane\t\t\n{c}\t\t\t\t\n", Written(os => s.PrintTable(os)));
+    Assert.Contains($"{b}\n  (0008,0060) -> [CT]\n  (0010,0010) -> [Roe^Jane]\n", s.toString());
+  }
+
+  class Recorder : Command {
+    public readonly List<string> Seen = new List<string>();
+    public override void Execute(Event event_) {
+      Seen.Add(event_.GetEventName());
+    }
+  }
+
+  [Fact]
+  public void ObserverOfAnyEventSeesStartThenAnIterationPerFile() {
+    using SmartPtrScan s = Scanner.New();
+    var any = new Recorder();
+    var starts = new Recorder();
+    uint tag = s.AddObserver(new AnyEvent(), any);
+    s.AddObserver(new StartEvent(), starts);
+    Assert.True(s.HasObserver(new IterationEvent()));
+    s.Scan(files);
+    Assert.Equal(new[] { "StartEvent", "IterationEvent", "IterationEvent", "IterationEvent" }, any.Seen);
+    Assert.Equal(new[] { "StartEvent" }, starts.Seen);
+    Assert.NotNull(s.GetCommand(tag));
+    s.RemoveObserver(tag);
+    Assert.Null(s.GetCommand(tag));
+    Assert.False(s.HasObserver(new IterationEvent()));
+    Assert.True(s.HasObserver(new StartEvent()));
+    s.InvokeEvent(new StartEvent());
+    Assert.Equal(2, starts.Seen.Count);
+    s.RemoveAllObservers();
+    Assert.False(s.HasObserver(new StartEvent()));
+  }
+
+  [Fact]
+  public void EventsCheckTheirKind() {
+    Assert.False(new StartEvent().CheckEvent(new IterationEvent()));
+    Assert.True(new AnyEvent().CheckEvent(new StartEvent()));
+    Assert.True(new IterationEvent().CheckEvent(new IterationEvent()));
+    Event made = new IterationEvent().MakeObject();
+    Assert.Equal("IterationEvent", made.GetEventName());
+    Assert.True(new IterationEvent().CheckEvent(made));
+  }
+}
+
+}
