@@ -24,6 +24,7 @@ bool ImageCodec::Code(const DataElement& in, DataElement& out) {
     sf->Fragments.back().SetBytes(s.data(), s.size());
     offsets.push_back(offset);
     offset += 8 + s.size();
+    if (progress) progress->InvokeEvent(IterationEvent());
   }
   if (offsetTable) sf->Table.SetBytes(offsets.data(), offsets.size() * 4);
   out.SetValue(sf);
@@ -38,6 +39,7 @@ bool ImageCodec::Decode(const DataElement& in, DataElement& out) {
   for (auto& f : sf->Fragments) {
     if (!f.bv() || !DecodeFrame(std::string(f.bv()->b.begin(), f.bv()->b.end()), frame)) return false;
     all.insert(all.end(), frame.begin(), frame.end());
+    if (progress) progress->InvokeEvent(IterationEvent());
   }
   dims[2] = sf->Fragments.size();
   out.SetBytes(all.data(), all.size());
@@ -290,10 +292,10 @@ struct JPEG2000Codec : ImageCodec {
   }
 };
 
-ImageCodec* NewCodec(int ts) {
+ImageCodec* NewCodec(int ts, bool decode) {
   ImageCodec* c[] = {new JPEGCodec, new JPEGLSCodec, new JPEG2000Codec};
   ImageCodec* r = nullptr;
-  for (ImageCodec* i : c) if (!r && i->CanCode(ts)) r = i; else delete i;
+  for (ImageCodec* i : c) if (!r && (decode ? i->CanDecode(ts) : i->CanCode(ts))) r = i; else delete i;
   return r;
 }
 

@@ -173,6 +173,7 @@ struct ImageCodec : Object {
   U32 dims[3] = {0, 0, 1};  // columns, rows, frames
   PixelFormat pf;
   bool offsetTable = false;
+  Subject* progress = nullptr;  // gets an IterationEvent after each frame
   virtual bool CanCode(int ts) const = 0;
   virtual bool CanDecode(int ts) const = 0;
   virtual bool EncodeFrame(const char* raw, std::string& out) = 0;
@@ -184,7 +185,7 @@ struct ImageCodec : Object {
   bool Code(const DataElement& in, DataElement& out);
   bool Decode(const DataElement& in, DataElement& out);
 };
-ImageCodec* NewCodec(int ts);  // the codec that codes ts, or null
+ImageCodec* NewCodec(int ts, bool decode);  // the codec that codes (or decodes) ts, or null
 
 // Reading and writing DICOM streams and files.
 bool ReadDataSet(std::istream& is, DataSet& ds, bool explicitVR, std::streamoff end = -1);

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
@@ -39,11 +41,38 @@ static class Helpers {
     w.Write(e.value);
   }
 
+  // The text that write puts into a native output stream.
+  public static string Written(Action<SWIGTYPE_p_std__ostream> write) {
+    SWIGTYPE_p_std__ostream os = gdcm.NewOutputStream();
+    write(os);
+    string text = Encoding.UTF8.GetString(gdcm.GetOutputStreamBytes(os));
+    gdcm.DeleteOutputStream(os);
+    return text;
+  }
+
+  // The file's values of the tags, read with the Scanner.
+  public static string[] Values(string file, params Tag[] tags) {
+    using SmartPtrScan s = Scanner.New();
+    foreach (Tag t in tags) s.AddTag(t);
+    var files = new FilenamesType();
+    files.Add(file);
+    s.Scan(files);
+    return Array.ConvertAll(tags, t => s.GetValue(file, t));
+  }
+
   public static byte[] Bytes(DataElement de) {
     ByteValue bv = de.GetByteValue();
     var buffer = new byte[bv.GetLength().GetValueLength()];
     bv.GetBuffer(buffer, (uint)buffer.Length);
     return buffer;
+  }
+}
+
+// Records the names of the events that reach it.
+class Recorder : Command {
+  public readonly List<string> Seen = new List<string>();
+  public override void Execute(Event event_) {
+    Seen.Add(event_.GetEventName());
   }
 }
 

@@ -5,13 +5,6 @@ using Xunit;
 namespace gdcm.Tests {
 
 public class JSONTests {
-  static string Written(Action<SWIGTYPE_p_std__ostream> write) {
-    SWIGTYPE_p_std__ostream os = gdcm.NewOutputStream();
-    write(os);
-    string text = Encoding.UTF8.GetString(gdcm.GetOutputStreamBytes(os));
-    gdcm.DeleteOutputStream(os);
-    return text;
-  }
 
   static bool Decode(JSON json, string text, DataSet ds) {
     SWIGTYPE_p_std__istream input = gdcm.NewInputStream(Encoding.UTF8.GetBytes(text));
@@ -44,7 +37,7 @@ public class JSONTests {
     ds.Insert(sequence);
 
     var json = new JSON();
-    string text = Written(os => Assert.True(json.Code(ds, os)));
+    string text = Helpers.Written(os => Assert.True(json.Code(ds, os)));
     Assert.Equal("{\"00080018\":{\"Value\":[\"1.2.3.4\"],\"vr\":\"UI\"},"
       + "\"00081115\":{\"Value\":[{\"00081150\":{\"Value\":[\"1.2.1\"],\"vr\":\"UI\"}},{\"00081150\":{\"Value\":[\"1.2.2\"],\"vr\":\"UI\"}}],\"vr\":\"SQ\"},"
       + "\"00100010\":{\"Value\":[{\"Alphabetic\":\"Doe^John\"}],\"vr\":\"PN\"},"
@@ -58,11 +51,11 @@ public class JSONTests {
     Assert.Equal("A1\\B2", Encoding.ASCII.GetString(Helpers.Bytes(back.GetDataElement(new Tag(0x0010, 0x1000)))));
     Assert.Equal(512, BitConverter.ToUInt16(Helpers.Bytes(back.GetDataElement(new Tag(0x0028, 0x0010))), 0));
     Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, Helpers.Bytes(back.GetDataElement(new Tag(0x0042, 0x0011))));
-    Assert.Equal(text, Written(os => json.Code(back, os)));
+    Assert.Equal(text, Helpers.Written(os => json.Code(back, os)));
 
     json.PrettyPrintOn();
     Assert.True(json.GetPrettyPrint());
-    Assert.StartsWith("{\n  \"00080018\": {\n    \"Value\": [\n      \"1.2.3.4\"", Written(os => json.Code(back, os)));
+    Assert.StartsWith("{\n  \"00080018\": {\n    \"Value\": [\n      \"1.2.3.4\"", Helpers.Written(os => json.Code(back, os)));
   }
 
   [Fact]
@@ -75,7 +68,7 @@ public class JSONTests {
   [Fact]
   public void SequencePrintWritesTheTextOfToString() {
     using SmartPtrSQ sq = new SmartPtrSQ(TwoItems());
-    string printed = Written(os => sq.Print(os));
+    string printed = Helpers.Written(os => sq.Print(os));
     Assert.Equal("Item 1 #undefined\n  (0008,1150) UI #5 [1.2.1]\nItem 2 #undefined\n  (0008,1150) UI #5 [1.2.2]\n", printed);
     Assert.Equal(sq.toString(), printed);
   }

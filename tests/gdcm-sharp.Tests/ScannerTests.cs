@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Xunit;
@@ -23,13 +22,6 @@ public class ScannerTests {
     foreach (string f in new[] { a, b, c }) files.Add(f);
   }
 
-  static string Written(System.Action<SWIGTYPE_p_std__ostream> write) {
-    SWIGTYPE_p_std__ostream os = gdcm.NewOutputStream();
-    write(os);
-    string text = Encoding.UTF8.GetString(gdcm.GetOutputStreamBytes(os));
-    gdcm.DeleteOutputStream(os);
-    return text;
-  }
 
   [Fact]
   public void ScanReadsPublicAndPrivateTagValuesAndSkipsSkipTags() {
@@ -61,16 +53,10 @@ public class ScannerTests {
     Assert.Equal(2, s.GetAllFilenamesFromTagToValue(modality, "CT").Count);
     FilenamesType ordered = s.GetOrderedValues(name);
     Assert.Equal(new[] { "Doe^John", "Roe^Jane" }, new[] { ordered[0], ordered[1] });
-    Assert.Equal($"{a}\tCT\tDoe^John\t\tsecret\n{b}\tCT\tRoe^Jane\t\t\n{c}\t\t\t\t\n", Written(os => s.PrintTable(os)));
+    Assert.Equal($"{a}\tCT\tDoe^John\t\tsecret\n{b}\tCT\tRoe^Jane\t\t\n{c}\t\t\t\t\n", Helpers.Written(os => s.PrintTable(os)));
     Assert.Contains($"{b}\n  (0008,0060) -> [CT]\n  (0010,0010) -> [Roe^Jane]\n", s.toString());
   }
 
-  class Recorder : Command {
-    public readonly List<string> Seen = new List<string>();
-    public override void Execute(Event event_) {
-      Seen.Add(event_.GetEventName());
-    }
-  }
 
   [Fact]
   public void ObserverOfAnyEventSeesStartThenAnIterationPerFile() {
