@@ -1,6 +1,7 @@
 // Stand-in for the native DICOM library that the C# binding calls: the data model, sequences of
 // items and of fragments, smart pointers, events and commands, native streams, error reporting.
 #include "gdcm.h"
+#include <algorithm>
 #include <cstdio>
 
 static void (*argumentNull)(const char*) = nullptr;
@@ -72,7 +73,7 @@ std::string DataElement::str() const {
   std::string s(b->b.begin(), b->b.end());
   size_t e = s.find_last_not_of(std::string(" \0", 2));
   s.erase(e == std::string::npos ? 0 : e + 1);
-  return s.erase(0, s.find_first_not_of(' ') == std::string::npos ? 0 : s.find_first_not_of(' '));
+  return s.erase(0, std::min(s.find_first_not_of(' '), s.size()));
 }
 
 void DataElement::Print(std::ostream& os, int indent) const {
@@ -81,11 +82,8 @@ void DataElement::Print(std::ostream& os, int indent) const {
   os << std::string(indent, ' ') << h;
   if (vl == UNDEF) os << "#undefined"; else os << '#' << vl;
   if (sq() || sf()) { os << '\n'; value->Print(os, indent + 2); return; }
-  if (bv()) {
-    if (VRBinary(vr) || vr < 0) os << " ("; else os << " [";
-    if (VRBinary(vr) || vr < 0) bv()->Print(os, 0); else os << str();
-    os << (VRBinary(vr) || vr < 0 ? ")" : "]");
-  }
+  if (bv() && (VRBinary(vr) || vr < 0)) { os << " ("; bv()->Print(os, 0); os << ')'; }
+  else if (bv()) os << " [" << str() << ']';
   os << '\n';
 }
 

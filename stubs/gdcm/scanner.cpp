@@ -78,10 +78,11 @@ EXPORT char* SmartPtrScan_toString(S* s) { std::ostringstream os; (*s)->Print(os
 // A row a file: the file name, then its value of each tag, tab-separated.
 EXPORT void SmartPtrScan_PrintTable(S* s, std::ostream* os) {
   CHECK(os, "std::ostream &", )
+  std::vector<Tag> columns((*s)->tags.begin(), (*s)->tags.end());
+  columns.insert(columns.end(), (*s)->privateTags.begin(), (*s)->privateTags.end());
   for (auto& f : (*s)->filenames) {
     *os << f;
-    for (auto& t : (*s)->tags) { auto v = (*s)->Value(f, t); *os << '\t' << (v ? *v : ""); }
-    for (auto& t : (*s)->privateTags) { auto v = (*s)->Value(f, t); *os << '\t' << (v ? *v : ""); }
+    for (auto& t : columns) { auto v = (*s)->Value(f, t); *os << '\t' << (v ? *v : ""); }
     *os << '\n';
   }
 }

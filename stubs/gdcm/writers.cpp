@@ -88,7 +88,8 @@ struct FileStreamer : Subject {
     if (!Load()) return false;
     current = DataElement();
     current.tag = t;
-    current.vr = ds.Find(t) ? ds.Find(t)->vr : OB;
+    const DataElement* known = ds.Find(t);
+    current.vr = known ? known->vr : OB;
     current.SetBytes("", 0);
     InvokeEvent(StartEvent());
     return true;

@@ -33,11 +33,12 @@ static class Helpers {
   }
 
   static void WriteElement(BinaryWriter w, bool explicitVR, (ushort group, ushort element, string vr, byte[] value) e) {
-    bool longLength = !explicitVR || e.vr == "OB" || e.vr == "OW";
+    bool longLength = !explicitVR || e.vr == "OB" || e.vr == "OW" || e.vr == "SQ";
     w.Write(e.group);
     w.Write(e.element);
     if (explicitVR) w.Write(Encoding.ASCII.GetBytes(e.vr + (longLength ? "\0\0" : "")));
-    if (longLength) w.Write((uint)e.value.Length); else w.Write((ushort)e.value.Length);
+    // A sequence is written with undefined length; its value ends with the delimiter.
+    if (longLength) w.Write(e.vr == "SQ" ? uint.MaxValue : (uint)e.value.Length); else w.Write((ushort)e.value.Length);
     w.Write(e.value);
   }
 

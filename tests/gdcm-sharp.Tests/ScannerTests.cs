@@ -7,11 +7,14 @@ namespace gdcm.Tests {
 public class ScannerTests {
   readonly string a, b, c;
   readonly FilenamesType files = new FilenamesType();
+  // An undefined-length item with (0008,1150) UI "1.2", then the sequence delimiter.
+  static readonly byte[] Sequence = { 0xFE, 0xFF, 0x00, 0xE0, 0xFF, 0xFF, 0xFF, 0xFF, 0x08, 0x00, 0x50, 0x11, (byte)'U', (byte)'I', 4, 0,
+    (byte)'1', (byte)'.', (byte)'2', 0, 0xFE, 0xFF, 0x0D, 0xE0, 0, 0, 0, 0, 0xFE, 0xFF, 0xDD, 0xE0, 0, 0, 0, 0 };
 
   public ScannerTests() {
     string dir = Directory.CreateTempSubdirectory("gdcm-sharp").FullName;
     a = Helpers.WriteDicom(Path.Combine(dir, "a.dcm"), "1.2.840.10008.1.2.1",
-      (0x0008, 0x0060, "CS", Helpers.Pad("CT")), (0x0009, 0x0010, "LO", Helpers.Pad("ACME")),
+      (0x0008, 0x0060, "CS", Helpers.Pad("CT")), (0x0008, 0x1115, "SQ", Sequence), (0x0009, 0x0010, "LO", Helpers.Pad("ACME")),
       (0x0009, 0x1001, "LO", Helpers.Pad("secret")), (0x0010, 0x0010, "PN", Helpers.Pad("Doe^John")),
       (0x0020, 0x0013, "IS", Helpers.Pad("1")));
     b = Helpers.WriteDicom(Path.Combine(dir, "b.dcm"), "1.2.840.10008.1.2",
