@@ -268,20 +268,18 @@ SFF(Fragment*, GetFragment, (, U32 i), (, i)) SFF(B, WriteBuffer, (, std::ostrea
 SFF(Fragment*, GetTable__SWIG_0, (), ()) SFF(void, Print, (, std::ostream* os), (, os)) SFF(char*, toString, (), ())
 
 // Events and commands.
-#define EVENT_EXPORTS(N, Base) \
+#define EVENT_METHODS(N) \
   EXPORT void delete_##N(N* e) { Unref(e); } \
-  EXPORT Base* N##_SWIGUpcast(N* e) { return e; } \
-  EXPORT N* new_##N() { return Own(new N); } \
   EXPORT char* N##_GetEventName(N* e) { return Dup(e->GetEventName()); } \
   EXPORT B N##_CheckEvent(N* e, Event* o) { return e->CheckEvent(o); } \
   EXPORT Event* N##_MakeObject(N* e) { return e->MakeObject(); }
+#define EVENT_EXPORTS(N, Base) EVENT_METHODS(N) \
+  EXPORT Base* N##_SWIGUpcast(N* e) { return e; } \
+  EXPORT N* new_##N() { return Own(new N); }
+EVENT_METHODS(Event)
 EVENT_EXPORTS(AnyEvent, Event)
 EVENT_EXPORTS(StartEvent, AnyEvent)
 EVENT_EXPORTS(IterationEvent, AnyEvent)
-EXPORT void delete_Event(Event* e) { Unref(e); }
-EXPORT char* Event_GetEventName(Event* e) { return Dup(e->GetEventName()); }
-EXPORT B Event_CheckEvent(Event* e, Event* o) { return e->CheckEvent(o); }
-EXPORT Event* Event_MakeObject(Event* e) { return e->MakeObject(); }
 EXPORT Command* new_Command() { return Own(new Command); }
 EXPORT void delete_Command(Command* c) { Unref(c); }
 EXPORT void Command_director_connect(Command* c, void (*execute)(const Event*)) { c->execute = execute; }

@@ -162,6 +162,12 @@ struct Subject : Object {
   struct Observer { SP<Event> event; SP<Command> command; };
   std::map<U32, Observer> observers;
   U32 next = 0;
+  U32 AddObserver(const Event& e, Command* c) { observers[next] = {SP<Event>(e.MakeObject()), SP<Command>(c)}; return next++; }
+  Command* GetCommand(U32 t) const { auto i = observers.find(t); return i == observers.end() ? nullptr : i->second.command.get(); }
+  bool HasObserver(const Event& e) const {
+    for (auto& o : observers) if (o.second.event->CheckEvent(&e)) return true;
+    return false;
+  }
   void InvokeEvent(const Event& e) {
     auto copy = observers;
     for (auto& o : copy) if (o.second.event->CheckEvent(&e) && o.second.command.get()) o.second.command->Execute(e);
@@ -208,12 +214,9 @@ bool WriteFile(const std::string& fn, const DataSet& ds, int ts);
   EXPORT T* SPN##_GetPointer(SP<T>* s) { return s->get(); } \
   EXPORT SP<T>* SPN##_New(SP<T>*) { return new SP<T>(new T); }
 #define SUBJECT(SPN, T) \
-  EXPORT U32 SPN##_AddObserver__SWIG_0(SP<T>* s, Event* e, Command* c) { CHECK(e, "gdcm::Event const &", 0) \
-    s->get()->observers[s->get()->next] = {SP<Event>(e->MakeObject()), SP<Command>(c)}; return s->get()->next++; } \
-  EXPORT Command* SPN##_GetCommand(SP<T>* s, U32 t) { auto i = s->get()->observers.find(t); return i == s->get()->observers.end() ? nullptr : i->second.command.get(); } \
-  EXPORT void SPN##_InvokeEvent__SWIG_0(SP<T>* s, Event* e) { CHECK(e, "gdcm::Event const &", ) s->get()->InvokeEvent(*e); } \
-  EXPORT void SPN##_RemoveObserver(SP<T>* s, U32 t) { s->get()->observers.erase(t); } \
-  EXPORT void SPN##_RemoveAllObservers(SP<T>* s) { s->get()->observers.clear(); } \
-  EXPORT B SPN##_HasObserver(SP<T>* s, Event* e) { CHECK(e, "gdcm::Event const &", 0) \
-    for (auto& o : s->get()->observers) if (o.second.event->CheckEvent(e)) return 1; \
-    return 0; }
+  EXPORT U32 SPN##_AddObserver__SWIG_0(SP<T>* s, Event* e, Command* c) { CHECK(e, "gdcm::Event const &", 0) return (*s)->AddObserver(*e, c); } \
+  EXPORT Command* SPN##_GetCommand(SP<T>* s, U32 t) { return (*s)->GetCommand(t); } \
+  EXPORT void SPN##_InvokeEvent__SWIG_0(SP<T>* s, Event* e) { CHECK(e, "gdcm::Event const &", ) (*s)->InvokeEvent(*e); } \
+  EXPORT void SPN##_RemoveObserver(SP<T>* s, U32 t) { (*s)->observers.erase(t); } \
+  EXPORT void SPN##_RemoveAllObservers(SP<T>* s) { (*s)->observers.clear(); } \
+  EXPORT B SPN##_HasObserver(SP<T>* s, Event* e) { CHECK(e, "gdcm::Event const &", 0) return (*s)->HasObserver(*e); }

@@ -38,8 +38,9 @@ struct FileChangeTransferSyntax : Subject {
     if (ts < 0 || !ReadFile(input, meta, ds, from)) return false;
     if (DataElement* px = ds.Find(PixelData)) {
       if (codec.get()) {
-        U32 dims[3] = {Number(ds, 0x0011, 0), Number(ds, 0x0010, 0), Number(ds, 0x0008, 1)};
-        memcpy(codec->dims, dims, sizeof dims);
+        codec->dims[0] = Number(ds, 0x0011, 0);
+        codec->dims[1] = Number(ds, 0x0010, 0);
+        codec->dims[2] = Number(ds, 0x0008, 1);
         U16 ba = Number(ds, 0x0100, 8), bs = Number(ds, 0x0101, ba);
         codec->pf = {(U16)Number(ds, 0x0002, 1), ba, bs, (U16)Number(ds, 0x0102, bs - 1), (U16)Number(ds, 0x0103, 0)};
       }
