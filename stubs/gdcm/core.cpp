@@ -29,6 +29,7 @@ int VRNumSize(int vr) {
   }
 }
 bool VRLong(int vr) { return VRBinary(vr) || vr == SQ || vr == SV || vr == UC || vr == UR || vr == UT || vr == UV || vr < 0; }
+bool VRText(int vr) { return vr == LT || vr == ST || vr == UT || vr == UR; }
 
 const char* const TSUIDs[TS_COUNT] = {"1.2.840.10008.1.2", "1.2.840.10008.1.2.1", "1.2.840.10008.1.2.4.50", "1.2.840.10008.1.2.4.51", "1.2.840.10008.1.2.4.57", "1.2.840.10008.1.2.4.70", "1.2.840.10008.1.2.4.80", "1.2.840.10008.1.2.4.81", "1.2.840.10008.1.2.4.90", "1.2.840.10008.1.2.4.91"};
 int TSFromUID(std::string uid) {
@@ -50,7 +51,7 @@ SequenceOfFragments* DataElement::sf() const { return dynamic_cast<SequenceOfFra
 std::string DataElement::str() const {
   ByteValue* b = bv();
   if (!b) return "";
-  int n = VRNumSize(vr);
+  int n = vr == AT ? 4 : VRNumSize(vr);
   if (n) {
     std::ostringstream os;
     os.precision(17);
@@ -58,6 +59,7 @@ std::string DataElement::str() const {
       const char* p = &b->b[i];
       if (i) os << '\\';
       switch (vr) {
+        case AT: { char t[9]; snprintf(t, sizeof t, "%04X%04X", *(const uint16_t*)p, *(const uint16_t*)(p + 2)); os << t; break; }
         case US: os << *(const uint16_t*)p; break;
         case SS: os << *(const int16_t*)p; break;
         case UL: os << *(const uint32_t*)p; break;
@@ -73,7 +75,7 @@ std::string DataElement::str() const {
   std::string s(b->b.begin(), b->b.end());
   size_t e = s.find_last_not_of(std::string(" \0", 2));
   s.erase(e == std::string::npos ? 0 : e + 1);
-  return s.erase(0, std::min(s.find_first_not_of(' '), s.size()));
+  return VRText(vr) ? s : s.erase(0, std::min(s.find_first_not_of(' '), s.size()));
 }
 
 void DataElement::Print(std::ostream& os, int indent) const {

@@ -67,6 +67,7 @@ int VRFromName(const char* n);
 bool VRBinary(int vr);      // OB, OW, UN and the other bulk VRs
 int VRNumSize(int vr);      // byte size of a binary numeric VR, else 0
 bool VRLong(int vr);        // explicit VR with a 4-byte length field
+bool VRText(int vr);        // LT, ST, UT and UR: one value whose leading spaces count
 enum TSType { ImplicitVRLittleEndian, ExplicitVRLittleEndian, JPEGBaselineProcess1, JPEGExtendedProcess2_4, JPEGLosslessProcess14, JPEGLosslessProcess14_1, JPEGLSLossless, JPEGLSNearLossless, JPEG2000Lossless, JPEG2000, TS_COUNT };
 extern const char* const TSUIDs[TS_COUNT];
 int TSFromUID(std::string uid);
@@ -92,7 +93,7 @@ struct DataElement {
   ByteValue* bv() const;
   SequenceOfItems* sq() const;
   SequenceOfFragments* sf() const;
-  std::string str() const;  // the value as text: trimmed string, or numbers joined by backslashes
+  std::string str() const;  // the value as text: trimmed string, or numbers or AT tags (ggggeeee) joined by backslashes
   void Print(std::ostream& os, int indent) const;
 };
 

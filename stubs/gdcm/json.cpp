@@ -45,12 +45,17 @@ static json ToJson(const DataSet& ds) {
       } else {
         std::stringstream values(de.str());
         std::string v;
-        while (std::getline(values, v, '\\')) {
+        while (std::getline(values, v, VRText(de.vr) ? '\0' : '\\')) {
           json x = v.empty() ? json() : json(v);
           if (de.vr == FL || de.vr == FD) x = std::stod(v);
           else if (de.vr == SS || de.vr == SL || de.vr == SV) x = std::stoll(v);
           else if (VRNumSize(de.vr)) x = std::stoull(v);
-          else if (de.vr == PN && !v.empty()) x = {{"Alphabetic", v}};
+          else if (de.vr == PN && !v.empty()) {
+            std::stringstream groups(v);
+            x = json::object();
+            for (const char* name : {"Alphabetic", "Ideographic", "Phonetic"})
+              if (std::getline(groups, v, '=') && !v.empty()) x[name] = v;
+          }
           e["Value"].push_back(x);
         }
       }
@@ -81,6 +86,12 @@ static void FromJson(const json& o, DataSet& ds) {
     } else if (e.contains("Value")) {
       std::string bytes;
       for (auto& x : e["Value"]) {
+        if (de.vr == AT) {
+          U32 t = std::stoul(x.get<std::string>(), nullptr, 16);
+          U16 ge[2] = {(U16)(t >> 16), (U16)t};
+          bytes.append((const char*)ge, 4);
+          continue;
+        }
         if (int n = VRNumSize(de.vr)) {
           int64_t i = x.get<int64_t>();
           float f = x.get<float>();
@@ -89,7 +100,10 @@ static void FromJson(const json& o, DataSet& ds) {
           continue;
         }
         if (!bytes.empty()) bytes += '\\';
-        if (x.is_object()) bytes += x.value("Alphabetic", "");
+        if (x.is_object()) {
+          std::string pn = x.value("Alphabetic", "") + '=' + x.value("Ideographic", "") + '=' + x.value("Phonetic", "");
+          bytes += pn.erase(pn.find_last_not_of('=') + 1);
+        }
         else if (x.is_string()) bytes += x.get<std::string>();
         else if (!x.is_null()) bytes += x.dump();
       }
@@ -109,7 +123,9 @@ EXPORT void JSON_PrettyPrintOff(JSON* j) { j->pretty = false; }
 EXPORT B JSON_Code(JSON* j, DataSet* ds, std::ostream* os) {
   CHECK(ds, "gdcm::DataSet const &", 0)
   CHECK(os, "std::ostream &", 0)
-  *os << ToJson(*ds).dump(j->pretty ? 2 : -1);
+  try {
+    *os << ToJson(*ds).dump(j->pretty ? 2 : -1);
+  } catch (...) { return 0; }  // text that is not UTF-8
   return bool(*os);
 }
 EXPORT B JSON_Decode(JSON*, std::istream* is, DataSet* ds) {

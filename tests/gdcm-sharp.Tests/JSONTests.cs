@@ -59,6 +59,32 @@ public class JSONTests {
   }
 
   [Fact]
+  public void TextValuesATAndPersonNameGroupsFollowTheModel() {
+    var ds = new DataSet();
+    ds.Insert(Helpers.Text(0x0010, 0x4000, VR.VRType.LT, "  see C:\\dir"));
+    ds.Insert(Helpers.Element(0x0028, 0x0009, VR.VRType.AT, new byte[] { 0x18, 0x00, 0x63, 0x10 }));
+    ds.Insert(Helpers.Text(0x0010, 0x0010, VR.VRType.PN, "Yamada^Tarou=YAMADA^TAROU"));
+    var json = new JSON();
+    string text = Helpers.Written(os => Assert.True(json.Code(ds, os)));
+    Assert.Equal("{\"00100010\":{\"Value\":[{\"Alphabetic\":\"Yamada^Tarou\",\"Ideographic\":\"YAMADA^TAROU\"}],\"vr\":\"PN\"},"
+      + "\"00104000\":{\"Value\":[\"  see C:\\\\dir\"],\"vr\":\"LT\"},"
+      + "\"00280009\":{\"Value\":[\"00181063\"],\"vr\":\"AT\"}}", text);
+
+    var back = new DataSet();
+    Assert.True(Decode(json, text, back));
+    Assert.Equal(new byte[] { 0x18, 0x00, 0x63, 0x10 }, Helpers.Bytes(back.GetDataElement(new Tag(0x0028, 0x0009))));
+    Assert.Equal("Yamada^Tarou=YAMADA^TAROU", Encoding.ASCII.GetString(Helpers.Bytes(back.GetDataElement(new Tag(0x0010, 0x0010)))));
+  }
+
+  [Fact]
+  public void CodeOfTextThatIsNotUTF8ReturnsFalse() {
+    var ds = new DataSet();
+    ds.Insert(Helpers.Text(0x0008, 0x0005, VR.VRType.CS, "ISO_IR 100"));
+    ds.Insert(Helpers.Element(0x0010, 0x0010, VR.VRType.PN, new byte[] { (byte)'M', 0xFC, (byte)'l', (byte)'l', (byte)'e', (byte)'r', (byte)'^', (byte)'H' }));
+    Assert.Equal("", Helpers.Written(os => Assert.False(new JSON().Code(ds, os))));
+  }
+
+  [Fact]
   public void DecodeOfMalformedJSONReturnsFalse() {
     var json = new JSON();
     foreach (string bad in new[] { "{\"00100010\":", "[1]", "{\"0010001X\":{\"vr\":\"PN\"}}", "{\"00100010\":{}}", "{\"00280010\":{\"vr\":\"US\",\"Value\":[\"x\"]}}" })
