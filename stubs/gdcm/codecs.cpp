@@ -35,13 +35,20 @@ bool ImageCodec::Code(const DataElement& in, DataElement& out) {
 bool ImageCodec::Decode(const DataElement& in, DataElement& out) {
   SequenceOfFragments* sf = in.sf();
   if (!sf || sf->Fragments.empty()) return false;
-  std::vector<char> all, frame;
+  // A single frame may lie in several fragments (PS3.5 A.4); else each fragment is a frame.
+  std::vector<std::string> streams;
   for (auto& f : sf->Fragments) {
-    if (!f.bv() || !DecodeFrame(std::string(f.bv()->b.begin(), f.bv()->b.end()), frame)) return false;
+    if (!f.bv()) return false;
+    if (streams.empty() || dims[2] != 1) streams.emplace_back();
+    streams.back().append(f.bv()->b.begin(), f.bv()->b.end());
+  }
+  std::vector<char> all, frame;
+  for (auto& s : streams) {
+    if (!DecodeFrame(s, frame)) return false;
     all.insert(all.end(), frame.begin(), frame.end());
     if (progress) progress->InvokeEvent(IterationEvent());
   }
-  dims[2] = sf->Fragments.size();
+  dims[2] = streams.size();
   out.SetBytes(all.data(), all.size());
   out.vr = pf.ba > 8 ? OW : OB;
   return true;
@@ -129,7 +136,14 @@ struct JPEGLSCodec : ImageCodec {
   bool CanCode(int ts) const override { return ts == JPEGLSLossless || ts == JPEGLSNearLossless; }
   bool CanDecode(int ts) const override { return CanCode(ts); }
   ImageCodec* Clone() const override { return new JPEGLSCodec(*this); }
+  // CharLS takes unsigned samples of one byte up to 8 bits, else two: the stored bits only.
   bool EncodeFrame(const char* raw, std::string& out) override {
+    size_t n = FrameSize() / (pf.ba / 8), size = pf.bs <= 8 ? 1 : 2;
+    std::vector<char> samples(n * size);
+    for (size_t i = 0; i < n; ++i) {
+      U32 v = (pf.ba == 8 ? (uint8_t)raw[i] : ((const uint16_t*)raw)[i]) & ((1u << pf.bs) - 1);
+      memcpy(&samples[i * size], &v, size);
+    }
     try {
       charls::jpegls_encoder enc;
       enc.frame_info({dims[0], dims[1], pf.bs, pf.spp});
@@ -137,7 +151,7 @@ struct JPEGLSCodec : ImageCodec {
       enc.near_lossless(lossless ? 0 : error);
       out.resize(enc.estimated_destination_size());
       enc.destination(&out[0], out.size());
-      out.resize(enc.encode(raw, FrameSize()));
+      out.resize(enc.encode(samples.data(), samples.size()));
       return true;
     } catch (...) { return false; }
   }
@@ -145,9 +159,17 @@ struct JPEGLSCodec : ImageCodec {
     try {
       charls::jpegls_decoder dec(in.data(), in.size());
       charls::frame_info fi = dec.frame_info();
-      out.resize(dec.destination_size());
-      dec.decode(out.data(), out.size());
-      SetFormat(fi.width, fi.height, fi.component_count, fi.bits_per_sample, false);
+      std::vector<char> samples(dec.destination_size());
+      dec.decode(samples.data(), samples.size());
+      SetFormat(fi.width, fi.height, fi.component_count, fi.bits_per_sample, pf.pr);
+      size_t size = pf.bs <= 8 ? 1 : 2, bytes = pf.ba / 8, n = samples.size() / size;
+      out.resize(n * bytes);
+      for (size_t i = 0; i < n; ++i) {
+        int v = 0;
+        memcpy(&v, &samples[i * size], size);
+        if (pf.pr && v >> (pf.bs - 1)) v -= 1 << pf.bs;
+        memcpy(&out[i * bytes], &v, bytes);
+      }
       return true;
     } catch (...) { return false; }
   }
@@ -156,7 +178,7 @@ struct JPEGLSCodec : ImageCodec {
       charls::jpegls_decoder dec(in.data(), in.size());
       charls::frame_info fi = dec.frame_info();
       ts = dec.near_lossless() ? JPEGLSNearLossless : JPEGLSLossless;
-      SetFormat(fi.width, fi.height, fi.component_count, fi.bits_per_sample, false);
+      SetFormat(fi.width, fi.height, fi.component_count, fi.bits_per_sample, pf.pr);
       return true;
     } catch (...) { return false; }
   }

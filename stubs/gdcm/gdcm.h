@@ -1,6 +1,7 @@
 // Stand-in for the native DICOM library that the C# binding in src/ calls through gdcmPINVOKE:
 // a small data model and the exports that the wrappers declare, each doing the real work.
 #pragma once
+#include <algorithm>
 #include <cstdint>
 #include <cstdlib>
 #include <cstring>
@@ -188,7 +189,8 @@ struct ImageCodec : Object {
   virtual bool ReadHeader(const std::string& in, int& ts) = 0;
   virtual ImageCodec* Clone() const = 0;
   size_t FrameSize() const { return (size_t)dims[0] * dims[1] * pf.spp * (pf.ba / 8); }
-  void SetFormat(U32 w, U32 h, int spp, int bits, bool sgn) { dims[0] = w; dims[1] = h; pf = {(U16)spp, (U16)(bits <= 8 ? 8 : 16), (U16)bits, (U16)(bits - 1), sgn}; }
+  // The stream's format; samples keep the Bits Allocated set, where they hold the stored bits.
+  void SetFormat(U32 w, U32 h, int spp, int bits, bool sgn) { dims[0] = w; dims[1] = h; pf = {(U16)spp, std::max<U16>(pf.ba, bits <= 8 ? 8 : 16), (U16)bits, (U16)(bits - 1), sgn}; }
   bool Code(const DataElement& in, DataElement& out);
   bool Decode(const DataElement& in, DataElement& out);
 };

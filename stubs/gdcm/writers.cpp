@@ -10,22 +10,33 @@ static U32 Number(const DataSet& ds, U16 e, U32 otherwise) {
   return s.empty() ? otherwise : strtoul(s.c_str(), nullptr, 10);
 }
 
+// Gives a codec the image attributes of the data set.
+static void SetImage(ImageCodec* c, const DataSet& ds) {
+  c->dims[0] = Number(ds, 0x0011, 0);
+  c->dims[1] = Number(ds, 0x0010, 0);
+  c->dims[2] = Number(ds, 0x0008, 1);
+  U16 ba = Number(ds, 0x0100, 8), bs = Number(ds, 0x0101, ba);
+  c->pf = {(U16)Number(ds, 0x0002, 1), ba, bs, (U16)Number(ds, 0x0102, bs - 1), (U16)Number(ds, 0x0103, 0)};
+}
+
 struct FileChangeTransferSyntax : Subject {
   std::string input, output;
   int ts = -1;
   SP<ImageCodec> codec;  // codes the output syntax
   // Codes native Pixel Data, or decodes an encapsulated one first, as the output syntax asks.
-  bool Transcode(DataElement& px, int from) {
+  bool Transcode(DataElement& px, int from, const DataSet& ds) {
     bool encapsulated = from > ExplicitVRLittleEndian, coded = ts > ExplicitVRLittleEndian;
     if (from == ts || (!encapsulated && !coded)) return true;
     if (encapsulated) {
       SP<ImageCodec> decoder(NewCodec(from, true));
       if (!decoder.get()) return false;
+      SetImage(decoder.get(), ds);
       decoder->progress = coded ? nullptr : this;
       if (!decoder->Decode(px, px)) return false;
     }
     if (!coded) return true;
     if (!codec.get()) return false;
+    SetImage(codec.get(), ds);
     codec->progress = this;
     bool ok = codec->Code(px, px);
     codec->progress = nullptr;
@@ -36,16 +47,8 @@ struct FileChangeTransferSyntax : Subject {
     DataSet meta, ds;
     int from;
     if (ts < 0 || !ReadFile(input, meta, ds, from)) return false;
-    if (DataElement* px = ds.Find(PixelData)) {
-      if (codec.get()) {
-        codec->dims[0] = Number(ds, 0x0011, 0);
-        codec->dims[1] = Number(ds, 0x0010, 0);
-        codec->dims[2] = Number(ds, 0x0008, 1);
-        U16 ba = Number(ds, 0x0100, 8), bs = Number(ds, 0x0101, ba);
-        codec->pf = {(U16)Number(ds, 0x0002, 1), ba, bs, (U16)Number(ds, 0x0102, bs - 1), (U16)Number(ds, 0x0103, 0)};
-      }
-      if (!Transcode(*px, from)) return false;
-    }
+    DataElement* px = ds.Find(PixelData);
+    if (px && !Transcode(*px, from, ds)) return false;
     return WriteFile(output, ds, ts);
   }
 };

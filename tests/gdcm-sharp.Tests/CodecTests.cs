@@ -18,11 +18,18 @@ public class CodecTests {
     return raw;
   }
 
-  static DataElement Coded(Func<DataElement, DataElement, bool> code, byte[] raw) {
+  static DataElement Coded(Func<DataElement, DataElement, bool> code, byte[] raw, uint frames = 2) {
     var coded = new DataElement(new Tag(0x7FE0, 0x0010));
     Assert.True(code(Helpers.Element(0x7FE0, 0x0010, VR.VRType.OW, raw), coded));
-    Assert.Equal(Dims[2], coded.GetSequenceOfFragments().GetNumberOfFragments());
+    Assert.Equal(frames, coded.GetSequenceOfFragments().GetNumberOfFragments());
     return coded;
+  }
+
+  // A codec with the dimensions given and the pixel format, if any.
+  static T Set<T>(T codec, uint[] dims, PixelFormat pf = null) where T : ImageCodec {
+    codec.SetDimensions(dims);
+    if (pf != null) codec.SetPixelFormat(pf);
+    return codec;
   }
 
   static byte[] Decoded(Func<DataElement, DataElement, bool> decode, DataElement coded) {
@@ -47,7 +54,7 @@ public class CodecTests {
     Assert.False(codec.CanCode(new TransferSyntax(TSType.JPEGLSLossless)));
     byte[] raw = Image(1, 1);
     DataElement coded = Coded(codec.Code, raw);
-    byte[] back = Decoded(new JPEGCodec().Decode, coded);
+    byte[] back = Decoded(Set(new JPEGCodec(), Dims).Decode, coded);
     Assert.Equal(raw.Length, back.Length);
     for (int i = 0; i < raw.Length; i++) Assert.InRange(back[i] - raw[i], -3, 3);
     Assert.Equal(TSType.JPEGBaselineProcess1, HeaderSyntax(new JPEGCodec(), coded));
@@ -60,7 +67,7 @@ public class CodecTests {
     codec.SetPixelFormat(new PixelFormat(3, 16, 12, 11, 0));
     byte[] raw = Image(3, 2);
     DataElement coded = Coded(codec.Code, raw);
-    Assert.Equal(raw, Decoded(new JPEG2000Codec().Decode, coded));
+    Assert.Equal(raw, Decoded(Set(new JPEG2000Codec(), Dims).Decode, coded));
     Assert.Equal(TSType.JPEG2000Lossless, HeaderSyntax(new JPEG2000Codec(), coded));
   }
 
@@ -70,16 +77,47 @@ public class CodecTests {
     codec.SetDimensions(Dims);
     codec.SetPixelFormat(new PixelFormat(1, 16, 12, 11, 0));
     byte[] raw = Image(1, 2);
-    Assert.Equal(raw, Decoded(new JPEGLSCodec().Decode, Coded(codec.Code, raw)));
+    Assert.Equal(raw, Decoded(Set(new JPEGLSCodec(), Dims).Decode, Coded(codec.Code, raw)));
 
     codec.SetLossless(false);
     codec.SetLossyError(2);
     var nearCodec = JPEGLSCodec.Cast(codec.Clone());
     Assert.False(nearCodec.GetLossless());
     DataElement coded = Coded(nearCodec.Code, raw);
-    byte[] back = Decoded(new JPEGLSCodec().Decode, coded);
+    byte[] back = Decoded(Set(new JPEGLSCodec(), Dims).Decode, coded);
     for (int i = 0; i < raw.Length; i += 2) Assert.InRange(BitConverter.ToUInt16(back, i) - BitConverter.ToUInt16(raw, i), -2, 2);
     Assert.Equal(TSType.JPEGLSNearLossless, HeaderSyntax(new JPEGLSCodec(), coded));
+  }
+
+  [Fact]
+  public void LosslessRoundTripsKeepTheSignAndTheBitsAllocated() {
+    uint[] dims = { 24, 20 };
+    byte[] signed = new byte[960], narrow = new byte[960];
+    for (int i = 0; i < 480; i++) {
+      BitConverter.GetBytes((short)(i * 4095 / 479 - 2048)).CopyTo(signed, i * 2);
+      BitConverter.GetBytes((ushort)(i * 255 / 479)).CopyTo(narrow, i * 2);
+    }
+    var signed12 = new PixelFormat(1, 16, 12, 11, 1);
+    Assert.Equal(signed, Decoded(Set(new JPEGLSCodec(), dims, signed12).Decode, Coded(Set(new JPEGLSCodec(), dims, signed12).Code, signed, 1)));
+    var narrow8 = new PixelFormat(1, 16, 8, 7, 0);
+    Assert.Equal(narrow, Decoded(Set(new JPEGLSCodec(), dims, narrow8).Decode, Coded(Set(new JPEGLSCodec(), dims, narrow8).Code, narrow, 1)));
+    Assert.Equal(narrow, Decoded(Set(new JPEG2000Codec(), dims, narrow8).Decode, Coded(Set(new JPEG2000Codec(), dims, narrow8).Code, narrow, 1)));
+  }
+
+  [Fact]
+  public void OneFrameInTwoFragmentsDecodes() {
+    uint[] dims = { 16, 12 };
+    byte[] raw = Image(1, 2)[..384];
+    byte[] stream = Helpers.Bytes(Coded(Set(new JPEGLSCodec(), dims, new PixelFormat(1, 16, 12, 11, 0)).Code, raw, 1).GetSequenceOfFragments().GetFragment(0));
+    var split = new SequenceOfFragments();
+    foreach (byte[] part in new[] { stream[..40], stream[40..] }) {
+      var fragment = new Fragment();
+      fragment.SetByteValue(part, new VL((uint)part.Length));
+      split.AddFragment(fragment);
+    }
+    var coded = new DataElement(new Tag(0x7FE0, 0x0010));
+    coded.SetValue(split);
+    Assert.Equal(raw, Decoded(new JPEGLSCodec().Decode, coded));
   }
 
   [Fact]

@@ -11,8 +11,8 @@ public class FileTests {
   readonly string dir = Directory.CreateTempSubdirectory("gdcm-sharp").FullName;
   static readonly Tag SyntaxUid = new Tag(0x0002, 0x0010), PatientName = new Tag(0x0010, 0x0010), PixelData = new Tag(0x7FE0, 0x0010);
   static readonly PrivateTag Owned = new PrivateTag(0x0011, 0x0001, "STREAM");
-  // Two frames of 10x8 16-bit samples, 12 of them stored.
-  static readonly byte[] Pixels = Enumerable.Range(0, 160).SelectMany(i => BitConverter.GetBytes((ushort)(i * 25 % 4096))).ToArray();
+  // Two frames of 10x8 signed 16-bit samples, 12 of them stored.
+  static readonly byte[] Pixels = Enumerable.Range(0, 160).SelectMany(i => BitConverter.GetBytes((short)(i * 25 % 4096 - 2048))).ToArray();
 
   static byte[] US(ushort v) {
     return BitConverter.GetBytes(v);
@@ -23,7 +23,7 @@ public class FileTests {
       (0x0010, 0x0010, "PN", Helpers.Pad("Doe^John")), (0x0028, 0x0002, "US", US(1)),
       (0x0028, 0x0004, "CS", Helpers.Pad("MONOCHROME2")), (0x0028, 0x0008, "IS", Helpers.Pad("2")),
       (0x0028, 0x0010, "US", US(8)), (0x0028, 0x0011, "US", US(10)), (0x0028, 0x0100, "US", US(16)),
-      (0x0028, 0x0101, "US", US(12)), (0x0028, 0x0102, "US", US(11)), (0x0028, 0x0103, "US", US(0)),
+      (0x0028, 0x0101, "US", US(12)), (0x0028, 0x0102, "US", US(11)), (0x0028, 0x0103, "US", US(1)),
       (0x7FE0, 0x0010, "OW", Pixels));
   }
 
