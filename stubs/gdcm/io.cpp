@@ -59,6 +59,7 @@ static int ReadElement(std::istream& is, DataElement& de, bool explicitVR) {
     return is ? 1 : -1;
   }
   if (de.vr == SQ || de.vl == UNDEF) {
+    explicitVR = explicitVR && de.vr != UN;  // an undefined-length UN holds Implicit VR (PS3.5 6.2.2)
     SequenceOfItems* sq = new SequenceOfItems;
     U32 length = de.vl;
     de.SetValue(sq);

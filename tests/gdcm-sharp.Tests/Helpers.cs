@@ -33,12 +33,12 @@ static class Helpers {
   }
 
   static void WriteElement(BinaryWriter w, bool explicitVR, (ushort group, ushort element, string vr, byte[] value) e) {
-    bool longLength = !explicitVR || e.vr == "OB" || e.vr == "OW" || e.vr == "SQ";
+    bool longLength = !explicitVR || e.vr == "OB" || e.vr == "OW" || e.vr == "SQ" || e.vr == "UN";
     w.Write(e.group);
     w.Write(e.element);
     if (explicitVR) w.Write(Encoding.ASCII.GetBytes(e.vr + (longLength ? "\0\0" : "")));
-    // A sequence is written with undefined length; its value ends with the delimiter.
-    if (longLength) w.Write(e.vr == "SQ" ? uint.MaxValue : (uint)e.value.Length); else w.Write((ushort)e.value.Length);
+    // A sequence or a UN is written with undefined length; its value ends with the delimiter.
+    if (longLength) w.Write(e.vr == "SQ" || e.vr == "UN" ? uint.MaxValue : (uint)e.value.Length); else w.Write((ushort)e.value.Length);
     w.Write(e.value);
   }
 

@@ -60,6 +60,16 @@ public class ScannerTests {
     Assert.Contains($"{b}\n  (0008,0060) -> [CT]\n  (0010,0010) -> [Roe^Jane]\n", s.toString());
   }
 
+  [Fact]
+  public void UndefinedLengthUNIsReadAsImplicitVR() {
+    // An undefined-length item with (0009,1002) "ABCD" in Implicit VR, then the sequence delimiter.
+    byte[] implicitItem = { 0xFE, 0xFF, 0x00, 0xE0, 0xFF, 0xFF, 0xFF, 0xFF, 0x09, 0x00, 0x02, 0x10, 4, 0, 0, 0, (byte)'A', (byte)'B', (byte)'C', (byte)'D',
+      0xFE, 0xFF, 0x0D, 0xE0, 0, 0, 0, 0, 0xFE, 0xFF, 0xDD, 0xE0, 0, 0, 0, 0 };
+    string file = Helpers.WriteDicom(Path.Combine(Path.GetDirectoryName(a), "un.dcm"), "1.2.840.10008.1.2.1",
+      (0x0008, 0x0060, "CS", Helpers.Pad("CT")), (0x0009, 0x0010, "LO", Helpers.Pad("PRIV")), (0x0009, 0x1001, "UN", implicitItem),
+      (0x0010, 0x0010, "PN", Helpers.Pad("Smith^Jo")));
+    Assert.Equal(new[] { "CT", "Smith^Jo" }, Helpers.Values(file, new Tag(0x0008, 0x0060), new Tag(0x0010, 0x0010)));
+  }
 
   [Fact]
   public void ObserverOfAnyEventSeesStartThenAnIterationPerFile() {
