@@ -141,7 +141,7 @@ struct JPEGLSCodec : ImageCodec {
     size_t n = FrameSize() / (pf.ba / 8), size = pf.bs <= 8 ? 1 : 2;
     std::vector<char> samples(n * size);
     for (size_t i = 0; i < n; ++i) {
-      U32 v = (pf.ba == 8 ? (uint8_t)raw[i] : ((const uint16_t*)raw)[i]) & ((1u << pf.bs) - 1);
+      U32 v = Sample(raw, i) & ((1u << pf.bs) - 1);
       memcpy(&samples[i * size], &v, size);
     }
     try {
@@ -234,11 +234,7 @@ struct JPEG2000Codec : ImageCodec {
     img->x1 = dims[0];
     img->y1 = dims[1];
     for (size_t i = 0, n = (size_t)dims[0] * dims[1]; i < n; ++i)
-      for (int c = 0; c < pf.spp; ++c) {
-        size_t k = i * pf.spp + c;
-        img->comps[c].data[i] = pf.ba == 8 ? (pf.pr ? (int)((const int8_t*)raw)[k] : ((const uint8_t*)raw)[k])
-                                           : (pf.pr ? (int)((const int16_t*)raw)[k] : ((const uint16_t*)raw)[k]);
-      }
+      for (int c = 0; c < pf.spp; ++c) img->comps[c].data[i] = Sample(raw, i * pf.spp + c);
     opj_cparameters_t p;
     opj_set_default_encoder_parameters(&p);
     p.irreversible = !reversible;

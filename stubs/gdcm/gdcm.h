@@ -189,6 +189,11 @@ struct ImageCodec : Object {
   virtual bool ReadHeader(const std::string& in, int& ts) = 0;
   virtual ImageCodec* Clone() const = 0;
   size_t FrameSize() const { return (size_t)dims[0] * dims[1] * pf.spp * (pf.ba / 8); }
+  // Sample k of raw frames, laid out by Bits Allocated and Pixel Representation.
+  int Sample(const char* raw, size_t k) const {
+    return pf.ba == 8 ? (pf.pr ? (int)((const int8_t*)raw)[k] : ((const uint8_t*)raw)[k])
+                      : (pf.pr ? (int)((const int16_t*)raw)[k] : ((const uint16_t*)raw)[k]);
+  }
   // The stream's format; samples keep the Bits Allocated set, where they hold the stored bits.
   void SetFormat(U32 w, U32 h, int spp, int bits, bool sgn) { dims[0] = w; dims[1] = h; pf = {(U16)spp, std::max<U16>(pf.ba, bits <= 8 ? 8 : 16), (U16)bits, (U16)(bits - 1), sgn}; }
   bool Code(const DataElement& in, DataElement& out);
