@@ -48,8 +48,7 @@ public class CodecTests {
 
   [Fact]
   public void JPEGCodes8BitFramesWithinSmallError() {
-    using var codec = new JPEGCodec();
-    codec.SetDimensions(Dims);
+    using var codec = Set(new JPEGCodec(), Dims);
     Assert.True(codec.CanCode(new TransferSyntax(TSType.JPEGBaselineProcess1)));
     Assert.False(codec.CanCode(new TransferSyntax(TSType.JPEGLSLossless)));
     byte[] raw = Image(1, 1);
@@ -62,9 +61,7 @@ public class CodecTests {
 
   [Fact]
   public void JPEG2000ReversibleGivesTheSameRGBBytesBack() {
-    using var codec = new JPEG2000Codec();
-    codec.SetDimensions(Dims);
-    codec.SetPixelFormat(new PixelFormat(3, 16, 12, 11, 0));
+    using var codec = Set(new JPEG2000Codec(), Dims, new PixelFormat(3, 16, 12, 11, 0));
     byte[] raw = Image(3, 2);
     DataElement coded = Coded(codec.Code, raw);
     Assert.Equal(raw, Decoded(Set(new JPEG2000Codec(), Dims).Decode, coded));
@@ -73,9 +70,7 @@ public class CodecTests {
 
   [Fact]
   public void JPEGLSLosslessAndNearLossless() {
-    using var codec = new JPEGLSCodec();
-    codec.SetDimensions(Dims);
-    codec.SetPixelFormat(new PixelFormat(1, 16, 12, 11, 0));
+    using var codec = Set(new JPEGLSCodec(), Dims, new PixelFormat(1, 16, 12, 11, 0));
     byte[] raw = Image(1, 2);
     Assert.Equal(raw, Decoded(Set(new JPEGLSCodec(), Dims).Decode, Coded(codec.Code, raw)));
 
@@ -122,8 +117,7 @@ public class CodecTests {
 
   [Fact]
   public void CodeFailsOnShortInputAndOnLosslessJPEG() {
-    using var codec = new JPEGCodec();
-    codec.SetDimensions(Dims);
+    using var codec = Set(new JPEGCodec(), Dims);
     byte[] raw = Image(1, 1);
     var output = new DataElement(new Tag(0x7FE0, 0x0010));
     Assert.False(codec.Code(Helpers.Element(0x7FE0, 0x0010, VR.VRType.OB, new byte[raw.Length - 1]), output));
