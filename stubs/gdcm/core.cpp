@@ -180,8 +180,8 @@ EXPORT DataElement* Fragment_SWIGUpcast(Fragment* f) { return f; }
 // Sequence of items.
 EXPORT SequenceOfItems* new_SequenceOfItems() { return Own(new SequenceOfItems); }
 EXPORT Value* SequenceOfItems_SWIGUpcast(SequenceOfItems* s) { return s; }
-EXPORT void* SequenceOfItems_Begin__SWIG_0(SequenceOfItems* s) { return new std::vector<Item>::iterator(s->Items.begin()); }
-EXPORT void* SequenceOfItems_End__SWIG_0(SequenceOfItems* s) { return new std::vector<Item>::iterator(s->Items.end()); }
+EXPORT void* SequenceOfItems_Begin__SWIG_0(SequenceOfItems* s) { return new std::deque<Item>::iterator(s->Items.begin()); }
+EXPORT void* SequenceOfItems_End__SWIG_0(SequenceOfItems* s) { return new std::deque<Item>::iterator(s->Items.end()); }
 EXPORT VL* SequenceOfItems_GetLength(SequenceOfItems* s) { return new VL(s->SequenceLengthField); }
 EXPORT void SequenceOfItems_SetLength(SequenceOfItems* s, VL* l) { CHECK(l, "gdcm::VL", ) s->SequenceLengthField = *l; }
 EXPORT void SequenceOfItems_SetLengthToUndefined(SequenceOfItems* s) { s->SequenceLengthField.v = UNDEF; }
@@ -206,8 +206,8 @@ EXPORT B SequenceOfItems_FindDataElement(SequenceOfItems* s, Tag* t) {
 }
 EXPORT VL* SequenceOfItems_SequenceLengthField_get(SequenceOfItems* s) { return &s->SequenceLengthField; }
 EXPORT void SequenceOfItems_SequenceLengthField_set(SequenceOfItems* s, VL* l) { if (l) s->SequenceLengthField = *l; }
-EXPORT std::vector<Item>* SequenceOfItems_Items_get(SequenceOfItems* s) { return &s->Items; }
-EXPORT void SequenceOfItems_Items_set(SequenceOfItems* s, std::vector<Item>* v) { if (v) s->Items = *v; }
+EXPORT std::deque<Item>* SequenceOfItems_Items_get(SequenceOfItems* s) { return &s->Items; }
+EXPORT void SequenceOfItems_Items_set(SequenceOfItems* s, std::deque<Item>* v) { if (v) s->Items = *v; }
 EXPORT char* SequenceOfItems_toString(SequenceOfItems* s) { return ToString(s); }
 
 SMARTPTR(SmartPtrSQ, SequenceOfItems)
@@ -219,13 +219,13 @@ SQF(B, RemoveItemByIndex, (, U32 i), (, i)) SQF(B, IsEmpty, (), ()) SQF(U32, Get
 SQF(void, SetNumberOfItems, (, U32 n), (, n)) SQF(Item*, GetItem__SWIG_0, (, U32 i), (, i))
 SQF(void, Print, (, std::ostream* os), (, os)) SQF(B, FindDataElement, (, Tag* t), (, t))
 SQF(VL*, SequenceLengthField_get, (), ()) SQF(void, SequenceLengthField_set, (, VL* l), (, l))
-SQF(std::vector<Item>*, Items_get, (), ()) SQF(void, Items_set, (, std::vector<Item>* v), (, v)) SQF(char*, toString, (), ())
+SQF(std::deque<Item>*, Items_get, (), ()) SQF(void, Items_set, (, std::deque<Item>* v), (, v)) SQF(char*, toString, (), ())
 
 // Sequence of fragments.
 EXPORT SequenceOfFragments* new_SequenceOfFragments() { return Own(new SequenceOfFragments); }
 EXPORT Value* SequenceOfFragments_SWIGUpcast(SequenceOfFragments* s) { return s; }
-EXPORT void* SequenceOfFragments_Begin__SWIG_0(SequenceOfFragments* s) { return new std::vector<Fragment>::iterator(s->Fragments.begin()); }
-EXPORT void* SequenceOfFragments_End__SWIG_0(SequenceOfFragments* s) { return new std::vector<Fragment>::iterator(s->Fragments.end()); }
+EXPORT void* SequenceOfFragments_Begin__SWIG_0(SequenceOfFragments* s) { return new std::deque<Fragment>::iterator(s->Fragments.begin()); }
+EXPORT void* SequenceOfFragments_End__SWIG_0(SequenceOfFragments* s) { return new std::deque<Fragment>::iterator(s->Fragments.end()); }
 EXPORT VL* SequenceOfFragments_GetLength(SequenceOfFragments* s) { return new VL(s->SequenceLengthField); }
 EXPORT void SequenceOfFragments_SetLength(SequenceOfFragments* s, VL* l) { CHECK(l, "gdcm::VL", ) s->SequenceLengthField = *l; }
 EXPORT void SequenceOfFragments_Clear(SequenceOfFragments* s) { s->Clear(); }

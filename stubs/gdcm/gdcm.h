@@ -5,6 +5,7 @@
 #include <cstdint>
 #include <cstdlib>
 #include <cstring>
+#include <deque>
 #include <iostream>
 #include <map>
 #include <set>
@@ -124,7 +125,7 @@ struct ByteValue : Value {
 };
 struct SequenceOfItems : Value {
   VL SequenceLengthField;
-  std::vector<Item> Items;
+  std::deque<Item> Items;  // a deque: an item handed out stays in place while more are added
   U32 GetLength() const override { return SequenceLengthField.v; }
   void SetLength(U32 l) override { SequenceLengthField.v = l; }
   void Clear() override { Items.clear(); }
@@ -133,7 +134,7 @@ struct SequenceOfItems : Value {
 struct SequenceOfFragments : Value {
   VL SequenceLengthField;
   Fragment Table;
-  std::vector<Fragment> Fragments;
+  std::deque<Fragment> Fragments;  // the same for a fragment
   U32 GetLength() const override { return SequenceLengthField.v; }
   void SetLength(U32 l) override { SequenceLengthField.v = l; }
   void Clear() override { Table = Fragment(); Fragments.clear(); }

@@ -41,6 +41,21 @@ public class SequenceTests {
   }
 
   [Fact]
+  public void AnItemOrFragmentHandedOutStaysInPlaceWhileMoreAreAdded() {
+    using SmartPtrSQ sq = SequenceOfItems.New();
+    Item first = sq.AddNewUndefinedLengthItem();
+    for (int i = 0; i < 64; i++) sq.AddNewUndefinedLengthItem();
+    first.InsertDataElement(Helpers.Text(0x0010, 0x0010, VR.VRType.PN, "Doe^John"));
+    Assert.NotNull(sq.GetItem(1).GetDataElement(new Tag(0x0010, 0x0010)));
+    using SmartPtrFrag sf = SequenceOfFragments.New();
+    sf.AddFragment(new Fragment());
+    Fragment fragment = sf.GetFragment(0);
+    for (int i = 0; i < 64; i++) sf.AddFragment(new Fragment());
+    fragment.SetByteValue(new byte[] { 1, 2 }, new VL(2));
+    Assert.Equal(2u, sf.ComputeByteLength());
+  }
+
+  [Fact]
   public void DisposedSequenceStaysAliveWhileSmartPointerHoldsIt() {
     var sequence = new SequenceOfItems();
     var held = new SmartPtrSQ(sequence);
