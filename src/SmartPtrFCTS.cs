@@ -10,6 +10,8 @@ using System.Runtime.InteropServices;
 public class SmartPtrFCTS : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
+  // The commands given to AddObserver, which the native subject calls back: they live as long as this.
+  private System.Collections.Generic.List<Command> commands = new System.Collections.Generic.List<Command>();
 
   internal SmartPtrFCTS(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
@@ -114,6 +116,7 @@ public class SmartPtrFCTS : IDisposable {
   public uint AddObserver(Event event_, Command arg1) {
     uint ret = gdcmPINVOKE.SmartPtrFCTS_AddObserver__SWIG_0(swigCPtr, Event.getCPtr(event_), Command.getCPtr(arg1));
     if (gdcmPINVOKE.SWIGPendingException.Pending) throw gdcmPINVOKE.SWIGPendingException.Retrieve();
+    commands.Add(arg1);
     return ret;
   }
 

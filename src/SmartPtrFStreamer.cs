@@ -10,6 +10,8 @@ using System.Runtime.InteropServices;
 public class SmartPtrFStreamer : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
+  // The commands given to AddObserver, which the native subject calls back: they live as long as this.
+  private System.Collections.Generic.List<Command> commands = new System.Collections.Generic.List<Command>();
 
   internal SmartPtrFStreamer(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
@@ -169,6 +171,7 @@ public class SmartPtrFStreamer : IDisposable {
     // The returned uint is the same type that GetCommand and RemoveObserver accept.
     uint ret = gdcmPINVOKE.SmartPtrFStreamer_AddObserver__SWIG_0(swigCPtr, Event.getCPtr(event_), Command.getCPtr(arg1));
     if (gdcmPINVOKE.SWIGPendingException.Pending) throw gdcmPINVOKE.SWIGPendingException.Retrieve();
+    commands.Add(arg1);
     return ret;
   }
 

@@ -12,6 +12,8 @@ public class SmartPtrScan : IDisposable {
   /// Protected so that subclasses' Dispose overrides can read and clear the ownership flag.
   /// </summary>
   protected bool swigCMemOwn;
+  // The commands given to AddObserver, which the native subject calls back: they live as long as this.
+  private System.Collections.Generic.List<Command> commands = new System.Collections.Generic.List<Command>();
 
   /// <summary>
   /// cMemoryOwn true makes this wrapper responsible for deleting cPtr on Dispose or finalization.
@@ -227,6 +229,7 @@ public class SmartPtrScan : IDisposable {
   public uint AddObserver(Event event_, Command arg1) {
     uint ret = gdcmPINVOKE.SmartPtrScan_AddObserver__SWIG_0(swigCPtr, Event.getCPtr(event_), Command.getCPtr(arg1));
     if (gdcmPINVOKE.SWIGPendingException.Pending) throw gdcmPINVOKE.SWIGPendingException.Retrieve();
+    commands.Add(arg1);
     return ret;
   }
 

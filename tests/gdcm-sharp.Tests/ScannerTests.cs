@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Text;
 using Xunit;
 
@@ -78,8 +81,13 @@ public class ScannerTests {
     var starts = new Recorder();
     uint tag = s.AddObserver(new AnyEvent(), any);
     s.AddObserver(new StartEvent(), starts);
+    List<string> dropped = ObserveStart(s);
+    GC.Collect();
+    GC.WaitForPendingFinalizers();
+    GC.Collect();
     Assert.True(s.HasObserver(new IterationEvent()));
     s.Scan(files);
+    Assert.Equal(new[] { "StartEvent" }, dropped);
     Assert.Equal(new[] { "StartEvent", "IterationEvent", "IterationEvent", "IterationEvent" }, any.Seen);
     Assert.Equal(new[] { "StartEvent" }, starts.Seen);
     Assert.NotNull(s.GetCommand(tag));
@@ -91,6 +99,14 @@ public class ScannerTests {
     Assert.Equal(2, starts.Seen.Count);
     s.RemoveAllObservers();
     Assert.False(s.HasObserver(new StartEvent()));
+  }
+
+  // A command that only the scanner holds still hears its events.
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  static List<string> ObserveStart(SmartPtrScan s) {
+    var command = new Recorder();
+    s.AddObserver(new StartEvent(), command);
+    return command.Seen;
   }
 
   [Fact]
