@@ -163,10 +163,11 @@ struct JPEGLSCodec : ImageCodec {
       dec.decode(samples.data(), samples.size());
       SetFormat(fi.width, fi.height, fi.component_count, fi.bits_per_sample, pf.pr);
       size_t size = pf.bs <= 8 ? 1 : 2, bytes = pf.ba / 8, n = samples.size() / size;
+      bool planes = dec.interleave_mode() == charls::interleave_mode::none;  // CharLS gives a plane per component
       out.resize(n * bytes);
       for (size_t i = 0; i < n; ++i) {
         int v = 0;
-        memcpy(&v, &samples[i * size], size);
+        memcpy(&v, &samples[(planes ? i % pf.spp * (n / pf.spp) + i / pf.spp : i) * size], size);
         if (pf.pr && v >> (pf.bs - 1)) v -= 1 << pf.bs;
         memcpy(&out[i * bytes], &v, bytes);
       }

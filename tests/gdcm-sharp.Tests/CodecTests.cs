@@ -116,6 +116,20 @@ public class CodecTests {
   }
 
   [Fact]
+  public void JPEGLSStreamOfComponentPlanesDecodesToInterleavedPixels() {
+    // 2x2 RGB coded by CharLS with interleave mode none, planes R {1,2,3,4}, G {10,20,30,40}, B {100,110,120,130}.
+    byte[] stream = Convert.FromHexString("FFD8FFF700110800020002030111000211000311" + "00FFDA00080101000000005A98FFDA0008010200" +
+      "000000070E004040FFDA00080103000000000000" + "01C60E004040FFD9");
+    var fragment = new Fragment();
+    fragment.SetByteValue(stream, new VL((uint)stream.Length));
+    var planes = new SequenceOfFragments();
+    planes.AddFragment(fragment);
+    var coded = new DataElement(new Tag(0x7FE0, 0x0010));
+    coded.SetValue(planes);
+    Assert.Equal(new byte[] { 1, 10, 100, 2, 20, 110, 3, 30, 120, 4, 40, 130 }, Decoded(new JPEGLSCodec().Decode, coded));
+  }
+
+  [Fact]
   public void CodeFailsOnShortInputAndOnLosslessJPEG() {
     using var codec = Set(new JPEGCodec(), Dims);
     byte[] raw = Image(1, 1);
