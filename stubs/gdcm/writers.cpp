@@ -116,7 +116,7 @@ struct FileStreamer : Subject {
   }
   // Streams into a private block: the creator (g,00xx) holds the owner, elements are (g,xxee).
   bool StartGroup(const PrivateTag& pt, U32 max, uint8_t startoffset) {
-    if (!Load()) return false;
+    if ((pt.e & 0xFF) + startoffset > 0xFF || !Load()) return false;  // the block ends at (g,xxFF)
     U16 block = 0x10;
     while (block < 0xFF && ds.Find(Tag(pt.g, block)) && ds.Str(Tag(pt.g, block)) != pt.owner) ++block;
     DataElement creator;
@@ -132,6 +132,7 @@ struct FileStreamer : Subject {
     if (!current.bv()) return false;
     for (U32 room; n; p += room, n -= room) {
       if (current.bv()->b.size() == maxSize) {
+        if ((next & 0xFF) == 0xFF) return false;
         Flush();
         current.tag.e = ++next;
         current.SetBytes("", 0);

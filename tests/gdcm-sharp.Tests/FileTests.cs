@@ -99,6 +99,12 @@ public class FileTests {
     Assert.True(fs.StopGroupDataElement(Owned));
     Assert.Equal(new[] { "STREAM", "ABCD", "EFGH", "IJ", null },
       Helpers.Values(output, new Tag(0x0011, 0x0010), new Tag(0x0011, 0x1002), new Tag(0x0011, 0x1003), new Tag(0x0011, 0x1004), new Tag(0x0011, 0x1005)));
+    // The block ends at (0011,10FF): an offset or an append that would pass it fails.
+    Assert.False(fs.StartGroupDataElement(Owned, 2, 0xFF));
+    Assert.True(fs.StartGroupDataElement(Owned, 2, 0xFD));
+    Assert.False(fs.AppendToGroupDataElement(Owned, Encoding.ASCII.GetBytes("KLMNOP"), 6));
+    Assert.True(fs.StopGroupDataElement(Owned));
+    Assert.Equal(new[] { "KL", "MN", null }, Helpers.Values(output, new Tag(0x0011, 0x10FE), new Tag(0x0011, 0x10FF), new Tag(0x0011, 0x1100)));
   }
 
   [Fact]
