@@ -58,6 +58,7 @@ static json ToJson(const DataSet& ds) {
           }
           e["Value"].push_back(x);
         }
+        if (!VRText(de.vr) && !values.str().empty() && values.str().back() == '\\') e["Value"].push_back(json());  // an empty last value
       }
     }
     o[key] = e;
@@ -99,7 +100,7 @@ static void FromJson(const json& o, DataSet& ds) {
           bytes.append(de.vr == FL ? (const char*)&f : de.vr == FD ? (const char*)&d : (const char*)&i, n);
           continue;
         }
-        if (!bytes.empty()) bytes += '\\';
+        if (&x != &e["Value"].front()) bytes += '\\';
         if (x.is_object()) {
           std::string pn = x.value("Alphabetic", "") + '=' + x.value("Ideographic", "") + '=' + x.value("Phonetic", "");
           bytes += pn.erase(pn.find_last_not_of('=') + 1);

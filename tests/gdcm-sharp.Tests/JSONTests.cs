@@ -77,6 +77,18 @@ public class JSONTests {
   }
 
   [Fact]
+  public void EmptyValuesKeepTheirPlace() {
+    var ds = new DataSet();
+    ds.Insert(Helpers.Text(0x0008, 0x0008, VR.VRType.CS, "\\B\\"));
+    var json = new JSON();
+    string text = Helpers.Written(os => Assert.True(json.Code(ds, os)));
+    Assert.Equal("{\"00080008\":{\"Value\":[null,\"B\",null],\"vr\":\"CS\"}}", text);
+    var back = new DataSet();
+    Assert.True(Decode(json, text, back));
+    Assert.Equal("\\B\\", Encoding.ASCII.GetString(Helpers.Bytes(back.GetDataElement(new Tag(0x0008, 0x0008)))));
+  }
+
+  [Fact]
   public void CodeOfTextThatIsNotUTF8ReturnsFalse() {
     var ds = new DataSet();
     ds.Insert(Helpers.Text(0x0008, 0x0005, VR.VRType.CS, "ISO_IR 100"));
