@@ -97,8 +97,9 @@ public class SequenceOfFragments : Value {
   }
 
   public Fragment GetFragment(uint num) {
-    // The returned wrapper does not own the fragment and never frees it.
-    Fragment ret = new Fragment(gdcmPINVOKE.SequenceOfFragments_GetFragment(swigCPtr, num), false);
+    IntPtr cPtr = gdcmPINVOKE.SequenceOfFragments_GetFragment(swigCPtr, num);
+    // The returned wrapper does not own the fragment and never frees it; null out of range.
+    Fragment ret = (cPtr == IntPtr.Zero) ? null : new Fragment(cPtr, false);
     return ret;
   }
 

@@ -104,8 +104,9 @@ public class SequenceOfItems : Value {
   }
 
   public Item GetItem(uint position) {
-    // The returned Item wrapper does not own the item and will not free it.
-    Item ret = new Item(gdcmPINVOKE.SequenceOfItems_GetItem__SWIG_0(swigCPtr, position), false);
+    IntPtr cPtr = gdcmPINVOKE.SequenceOfItems_GetItem__SWIG_0(swigCPtr, position);
+    // The returned Item wrapper does not own the item and will not free it; null out of range.
+    Item ret = (cPtr == IntPtr.Zero) ? null : new Item(cPtr, false);
     return ret;
   }
 

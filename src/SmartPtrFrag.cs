@@ -136,8 +136,10 @@ public class SmartPtrFrag : IDisposable {
   }
 
   public Fragment GetFragment(uint num) {
-    // There is no zero check, and the Fragment wrapper does not own the object it points to.
-    Fragment ret = new Fragment(gdcmPINVOKE.SmartPtrFrag_GetFragment(swigCPtr, num), false);
+    IntPtr cPtr = gdcmPINVOKE.SmartPtrFrag_GetFragment(swigCPtr, num);
+    // A zero pointer (out of range) yields null, and the Fragment wrapper does not own the object it
+    // points to.
+    Fragment ret = (cPtr == IntPtr.Zero) ? null : new Fragment(cPtr, false);
     return ret;
   }
 

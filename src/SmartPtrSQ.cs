@@ -137,8 +137,10 @@ public class SmartPtrSQ : IDisposable {
   }
 
   public Item GetItem(uint position) {
-    // Non-owning wrapper around the native item at this position. It does not copy the item.
-    Item ret = new Item(gdcmPINVOKE.SmartPtrSQ_GetItem__SWIG_0(swigCPtr, position), false);
+    IntPtr cPtr = gdcmPINVOKE.SmartPtrSQ_GetItem__SWIG_0(swigCPtr, position);
+    // Non-owning wrapper around the native item at this position, or null out of range. It does not
+    // copy the item.
+    Item ret = (cPtr == IntPtr.Zero) ? null : new Item(cPtr, false);
     return ret;
   }
 

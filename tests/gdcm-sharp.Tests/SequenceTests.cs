@@ -19,6 +19,7 @@ public class SequenceTests {
     Assert.False(sq.FindDataElement(new Tag(0x0010, 0x0030)));
     Assert.Contains("(0010,0010) PN #8 [Doe^John]", sq.toString());
 
+    Assert.Null(sq.GetItem(0));
     Assert.False(sq.RemoveItemByIndex(0));
     Assert.False(sq.RemoveItemByIndex(3));
     Assert.True(sq.RemoveItemByIndex(1));
@@ -74,6 +75,7 @@ public class SequenceTests {
       sf.AddFragment(fragment);
     }
     Assert.Equal(2u, sf.GetNumberOfFragments());
+    Assert.Null(sf.GetFragment(2));
     Assert.Equal(6u, sf.ComputeByteLength());
     Assert.Equal(8u + 8 + 4 + 8 + 2 + 8, sf.ComputeLength().GetValueLength());
     var buffer = new byte[2];
