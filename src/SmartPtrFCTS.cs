@@ -10,8 +10,9 @@ using System.Runtime.InteropServices;
 public class SmartPtrFCTS : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
-  // The commands given to AddObserver, which the native subject calls back: they live as long as this.
-  private System.Collections.Generic.List<Command> commands = new System.Collections.Generic.List<Command>();
+  // The commands that the native subject calls back, by observer tag: held until removed, so that
+  // their callbacks are not collected.
+  private System.Collections.Generic.Dictionary<uint, Command> commands = new();
 
   internal SmartPtrFCTS(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
@@ -116,7 +117,7 @@ public class SmartPtrFCTS : IDisposable {
   public uint AddObserver(Event event_, Command arg1) {
     uint ret = gdcmPINVOKE.SmartPtrFCTS_AddObserver__SWIG_0(swigCPtr, Event.getCPtr(event_), Command.getCPtr(arg1));
     if (gdcmPINVOKE.SWIGPendingException.Pending) throw gdcmPINVOKE.SWIGPendingException.Retrieve();
-    commands.Add(arg1);
+    commands[ret] = arg1;
     return ret;
   }
 
@@ -133,10 +134,12 @@ public class SmartPtrFCTS : IDisposable {
 
   public void RemoveObserver(uint tag) {
     gdcmPINVOKE.SmartPtrFCTS_RemoveObserver(swigCPtr, tag);
+    commands.Remove(tag);
   }
 
   public void RemoveAllObservers() {
     gdcmPINVOKE.SmartPtrFCTS_RemoveAllObservers(swigCPtr);
+    commands.Clear();
   }
 
   public bool HasObserver(Event event_) {

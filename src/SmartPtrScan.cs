@@ -12,8 +12,9 @@ public class SmartPtrScan : IDisposable {
   /// Protected so that subclasses' Dispose overrides can read and clear the ownership flag.
   /// </summary>
   protected bool swigCMemOwn;
-  // The commands given to AddObserver, which the native subject calls back: they live as long as this.
-  private System.Collections.Generic.List<Command> commands = new System.Collections.Generic.List<Command>();
+  // The commands that the native subject calls back, by observer tag: held until removed, so that
+  // their callbacks are not collected.
+  private System.Collections.Generic.Dictionary<uint, Command> commands = new();
 
   /// <summary>
   /// cMemoryOwn true makes this wrapper responsible for deleting cPtr on Dispose or finalization.
@@ -229,7 +230,7 @@ public class SmartPtrScan : IDisposable {
   public uint AddObserver(Event event_, Command arg1) {
     uint ret = gdcmPINVOKE.SmartPtrScan_AddObserver__SWIG_0(swigCPtr, Event.getCPtr(event_), Command.getCPtr(arg1));
     if (gdcmPINVOKE.SWIGPendingException.Pending) throw gdcmPINVOKE.SWIGPendingException.Retrieve();
-    commands.Add(arg1);
+    commands[ret] = arg1;
     return ret;
   }
 
@@ -247,10 +248,12 @@ public class SmartPtrScan : IDisposable {
 
   public void RemoveObserver(uint tag) {
     gdcmPINVOKE.SmartPtrScan_RemoveObserver(swigCPtr, tag);
+    commands.Remove(tag);
   }
 
   public void RemoveAllObservers() {
     gdcmPINVOKE.SmartPtrScan_RemoveAllObservers(swigCPtr);
+    commands.Clear();
   }
 
   public bool HasObserver(Event event_) {
