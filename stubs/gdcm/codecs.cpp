@@ -264,7 +264,7 @@ struct JPEG2000Codec : ImageCodec {
     opj_image_destroy(img);
     return ok;
   }
-  // Reads the header, and the image when decode is set; reversible tells the wavelet (5-3 or 9-7).
+  // Reads the header, and the image when decode is set; *reversibleOut tells the wavelet (5-3 or 9-7).
   opj_image_t* Read(const std::string& in, bool decode, bool* reversibleOut) {
     opj_codec_t* c = opj_create_decompress(OPJ_CODEC_J2K);
     opj_dparameters_t p;

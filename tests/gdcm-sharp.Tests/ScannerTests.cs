@@ -28,7 +28,6 @@ public class ScannerTests {
     foreach (string f in new[] { a, b, c }) files.Add(f);
   }
 
-
   [Fact]
   public void ScanReadsPublicAndPrivateTagValuesAndSkipsSkipTags() {
     using SmartPtrScan s = Scanner.New();
