@@ -57,6 +57,7 @@ struct Tag {
   bool operator<(const Tag& o) const { return key() < o.key(); }
   bool operator==(const Tag& o) const { return key() == o.key(); }
 };
+const Tag ItemTag(0xFFFE, 0xE000), PixelData(0x7FE0, 0x0010);
 struct PrivateTag : Tag { std::string owner; };
 struct VL { U32 v = UNDEF; };
 struct VR { int t = -1; };
@@ -110,10 +111,10 @@ struct DataSet {
 
 struct Item : DataElement {
   DataSet nested;
-  Item() { tag = Tag(0xFFFE, 0xE000); vl = UNDEF; }
+  Item() { tag = ItemTag; vl = UNDEF; }
 };
 struct Fragment : DataElement {
-  Fragment() { tag = Tag(0xFFFE, 0xE000); }
+  Fragment() { tag = ItemTag; }
 };
 
 struct ByteValue : Value {
@@ -201,6 +202,10 @@ struct ImageCodec : Object {
   bool Decode(const DataElement& in, DataElement& out);
 };
 ImageCodec* NewCodec(int ts, bool decode);  // the codec that codes (or decodes) ts, or null
+
+// The file name and value lists.
+typedef std::vector<std::string> FilenamesType;
+typedef std::set<std::string> ValuesType;
 
 // Reading and writing DICOM streams and files.
 bool ReadDataSet(std::istream& is, DataSet& ds, bool explicitVR, std::streamoff end = -1);

@@ -23,7 +23,7 @@ static int ImplicitVR(const Tag& t) {
 
 static U32 Read(std::istream& is, int n) { U32 v = 0; is.read((char*)&v, n); return v; }
 static void Write(std::ostream& os, U32 v, int n) { os.write((const char*)&v, n); }
-static const Tag ItemTag(0xFFFE, 0xE000), ItemEnd(0xFFFE, 0xE00D), PixelData(0x7FE0, 0x0010);
+static const Tag ItemEnd(0xFFFE, 0xE00D);
 
 // Reads one element; 1 when read, 0 at an item or sequence delimiter, -1 on a broken stream.
 static int ReadElement(std::istream& is, DataElement& de, bool explicitVR) {

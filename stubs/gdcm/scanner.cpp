@@ -3,8 +3,6 @@
 #include "gdcm.h"
 #include <cstdio>
 
-typedef std::vector<std::string> FilenamesType;
-typedef std::set<std::string> ValuesType;
 typedef std::map<Tag, std::string> Mapping;
 
 struct Scanner : Subject {

@@ -3,8 +3,6 @@
 #include "gdcm.h"
 #include <algorithm>
 
-static const Tag PixelData(0x7FE0, 0x0010);
-
 static U32 Number(const DataSet& ds, U16 e, U32 otherwise) {
   std::string s = ds.Str(Tag(0x0028, e));
   return s.empty() ? otherwise : strtoul(s.c_str(), nullptr, 10);
