@@ -232,8 +232,8 @@ EXPORT void SequenceOfFragments_Clear(SequenceOfFragments* s) { s->Clear(); }
 EXPORT void SequenceOfFragments_AddFragment(SequenceOfFragments* s, Fragment* f) { CHECK(f, "gdcm::Fragment const &", ) s->Fragments.push_back(*f); }
 EXPORT U32 SequenceOfFragments_ComputeByteLength(SequenceOfFragments* s) { return s->ComputeByteLength(); }
 EXPORT VL* SequenceOfFragments_ComputeLength(SequenceOfFragments* s) {
-  U32 n = 8 + (s->Table.bv() ? s->Table.bv()->GetLength() : 0) + 8;
-  for (auto& f : s->Fragments) n += 8 + (f.bv() ? f.bv()->GetLength() : 0);
+  // The table, each fragment and the delimiter, each with its 8-byte header.
+  U32 n = (s->Table.bv() ? s->Table.bv()->GetLength() : 0) + s->ComputeByteLength() + 8 * (s->Fragments.size() + 2);
   return new VL{n};
 }
 EXPORT B SequenceOfFragments_GetBuffer(SequenceOfFragments* s, char* buf, U32 n) {
@@ -287,8 +287,6 @@ EXPORT void delete_Command(Command* c) { Unref(c); }
 EXPORT void Command_director_connect(Command* c, void (*execute)(const Event*)) { c->execute = execute; }
 
 // File name and value lists.
-typedef std::vector<std::string> FilenamesType;
-typedef std::set<std::string> ValuesType;
 EXPORT FilenamesType* new_FilenamesType() { return new FilenamesType; }
 EXPORT void delete_FilenamesType(FilenamesType* f) { delete f; }
 EXPORT void FilenamesType_Add(FilenamesType* f, const char* s) { f->push_back(s ? s : ""); }
